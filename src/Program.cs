@@ -9,6 +9,7 @@ namespace LocalizationBuilder
     {
         static void Main(string[] args)
         {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             SheetsService _SheetsService = new SheetsService(
                 new BaseClientService.Initializer {
                     ApiKey = "YOUR_API_KEY"
