@@ -10,7 +10,7 @@ namespace LocalizationBuilder
         static void Main(string[] args)
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-            SheetsService _SheetsService = new SheetsService(
+            SheetsService sheetsService = new SheetsService(
                 new BaseClientService.Initializer {
                     ApiKey = "YOUR_API_KEY"
                 }
@@ -19,7 +19,7 @@ namespace LocalizationBuilder
             // Whole column B of the named sheet, with no row limit.
             var textRange = $"{Settings.SheetName}!B:B";
 
-            var textData = _SheetsService.Spreadsheets.Values.Get(Settings.SpreadsheetId, textRange).Execute();
+            var textData = sheetsService.Spreadsheets.Values.Get(Settings.SpreadsheetId, textRange).Execute();
 
             using (StreamWriter file = new StreamWriter(
                 Path.Combine(Directory.GetCurrentDirectory(), "!!_rus_replace.csv"),
